@@ -30,7 +30,7 @@ public class DeathZoneScript : MonoBehaviour
         else if (this.lives == 1)
         {
             FindObjectOfType<AudioManager>().playGetHurt();
-            spriterenderer2.sprite = newSprite3;
+            spriterenderer1.sprite = newSprite3;
             lives--;
             SceneManager.LoadScene("GameOver");
         }
