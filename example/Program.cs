@@ -18,6 +18,7 @@ public static class Program
         if (SceneManager.scene != laidOut) Load(SceneManager.scene);
         Input.held = System.Enum.GetValues<KeyCode>().Where(k => keys.Contains(k + "")).ToHashSet();
         Send("Update");
+        Send("FixedUpdate");
         Physics2D.Simulate(Time.deltaTime);
         Send("LateUpdate");
         System.Console.WriteLine(string.Join(" ", Object.scene.Select(g => (g.name + ":" + g.GetComponent<Text>()?.text

@@ -9,7 +9,7 @@ public class LeverScript : MonoBehaviour
     {
         gameObject.GetComponent<SpriteRenderer>();
         Destroy(Door1);
-        if (Door1 == Door1 )
+        if (Door1 != null )
         { FindObjectOfType<AudioManager>().playOpenDoor();
             leverSpriterenderer.sprite = newSprite;
         }

@@ -10,7 +10,7 @@ public class keySlotScript : MonoBehaviour
         if (FindObjectOfType<playercontroller>().K_score > 0)
         {
             Destroy(Door);
-            if ( Door == Door )
+            if ( Door != null )
             { FindObjectOfType<playercontroller>().K_score--;
                 FindObjectOfType<AudioManager>().playOpenDoor();
             }

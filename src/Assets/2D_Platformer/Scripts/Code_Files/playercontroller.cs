@@ -15,8 +15,8 @@ public class playercontroller : MonoBehaviour
     {
     }
 
-    // Update is called once per frame
-    void Update()
+    // FixedUpdate is called once per physics step
+    void FixedUpdate()
     {
         D_scoreText.text = D_score.ToString(); 
         K_scoreText.text = K_score.ToString(); 
